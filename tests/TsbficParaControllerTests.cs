@@ -1,4 +1,3 @@
-using System.Linq;
 using Dapper;
 using ShareController.Controller;
 using ShareTable.DAO;
