@@ -79,10 +79,9 @@ namespace ShareController.Controller
                 {
                     // Level end 99 is excluded from grouping; a null level end makes the
                     // comparison false, so the item is never a group.
-                    int? levelEnd = (int?)d.oulLevelEnd;
                     // A group header reuses the indented display text, so items below groupLevel
                     // become headers, e.g. with groupLevel 3, level ends 1 and 2 group.
-                    if (levelEnd != 99 && levelEnd < groupLevel) li.Group = li.Text;
+                    if (d.oulLevelEnd != 99 && d.oulLevelEnd < groupLevel) li.Group = li.Text;
                 }
                 lstRet.Add(li);
             }
