@@ -13,9 +13,9 @@ namespace ShareController.Controller {
         /// </summary>
         public void UpdateAttachmentNo(string key, short defYear) {
             using (fileDetailDAO dao = new fileDetailDAO()) {
-                List<fileDetail> List = dao.GetList(key);
-                if (0 < List.Count) {
-                    foreach (fileDetail dtl in List) {
+                List<fileDetail> lst = dao.GetList(key);
+                if (0 < lst.Count) {
+                    foreach (fileDetail dtl in lst) {
                         if (string.IsNullOrEmpty(dtl.fidMemo)) {
                             dtl.fidDescript = defYear.ToString();
                             // Each call fetches the next number for defYear while earlier
@@ -36,12 +36,12 @@ namespace ShareController.Controller {
         public string GetAttachmentDesc(string key) {
             if (string.IsNullOrEmpty(key)) return "";
             string tmps = "";
-            using (fileDetailDAO F = new fileDetailDAO()) {
-                List<fileDetail> List = F.GetList(key);
-                for (int j = 0; j < List.Count; j++) {
+            using (fileDetailDAO dao = new fileDetailDAO()) {
+                List<fileDetail> lst = dao.GetList(key);
+                for (int j = 0; j < lst.Count; j++) {
                     // Example: numbers 3 and 5 give "附件3、附件5"; the separator goes before every
                     // item but the first.
-                    tmps += (0 < j ? "、" : "") + string.Format("附件{0}", List[j].fidMemo);
+                    tmps += (0 < j ? "、" : "") + string.Format("附件{0}", lst[j].fidMemo);
                 }
             }
             // An empty list gives "", not "()".
