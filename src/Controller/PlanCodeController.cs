@@ -51,12 +51,12 @@ namespace ShareController.Controller
                     if (tmpCodCodeVer == 0 || tmpCodCodeVer != d.codCodeVer)
                     {
                         tmpCodCodeVer = d.codCodeVer;
-                        ShareWebCtrl.Models.GroupedListItem li3 = new ShareWebCtrl.Models.GroupedListItem();
+                        ShareWebCtrl.Models.GroupedListItem liYear = new ShareWebCtrl.Models.GroupedListItem();
                         // The header value is the year with a trailing underscore, so it never
                         // collides with a plan code and the page can split the year back out.
-                        li3.Value = string.Format("{0}_", tmpCodCodeVer);
-                        li3.Text = string.Format("（{0}年度） 全部計畫", tmpCodCodeVer);
-                        retL.Add(li3);
+                        liYear.Value = string.Format("{0}_", tmpCodCodeVer);
+                        liYear.Text = string.Format("（{0}年度） 全部計畫", tmpCodCodeVer);
+                        retL.Add(liYear);
                     }
                 }
                 ShareWebCtrl.Models.GroupedListItem li = new ShareWebCtrl.Models.GroupedListItem();
